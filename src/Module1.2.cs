@@ -5,10 +5,10 @@ internal partial class Module1
 	/// Returns false and writes nothing when iType is not one of the listed cases. Each case here
 	/// must have a matching case in GetAccessOption, or a stored level cannot be read back.
 	/// </summary>
-	internal static bool SetAccessOption(CBAccess iAccess, int iType, int iIndex)
+	internal static unsafe bool SetAccessOption(CBAccess* iAccess, int iType, int iIndex)
 	{
 		// The map is fetched before iType is checked, so eqdc runs even for an unknown type.
-		accessoptionsmap map = eqdc(iAccess);
+		accessoptionsmap* map = eqdc((CDPersistentAccess*)iAccess);
 		switch (iType)
 		{
 			case 83:
@@ -197,10 +197,10 @@ internal partial class Module1
 	/// Reads the level that SetAccessOption stored for iType, or returns -1 for an unknown type. A
 	/// stored level of -1 cannot be told apart from an unknown type.
 	/// </summary>
-	internal static int GetAccessOption(CBAccess iAccess, int iType)
+	internal static unsafe int GetAccessOption(CBAccess* iAccess, int iType)
 	{
 		int value = 0;
-		accessoptionsmap map = eqdc(iAccess);
+		accessoptionsmap* map = eqdc((CDPersistentAccess*)iAccess);
 		switch (iType)
 		{
 			case 83:
