@@ -1,8 +1,6 @@
 // The module's access-option model: the record that a ledger access holds, with one stored
 // level per access-option type and one criteria state per ledger, and the functions that reach
 // them. Types 260 and 375 share one level.
-using System.Runtime.InteropServices;
-
 namespace nseCriteriaState
 {
     // The low bit is the "on" half and the next bit the "pending" half.
@@ -247,7 +245,6 @@ internal partial class Module1
     /// Writes the criteria state of one ledger into the field that GetCriteriaState reads for it
     /// and returns true. A ledger that GetCriteriaState does not list is left alone: false.
     /// </summary>
-    [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool cvub(CBAccess* access, int iLedger, nseCriteriaState.eCriteriaState state)
     {
         accessoptionsmap* map = eqdc((CDPersistentAccess*)access);
