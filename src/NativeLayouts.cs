@@ -75,7 +75,7 @@ namespace NativeLayouts
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct aby { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct aca { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ahd { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct api { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct api { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ard { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct arh { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct arq { }
@@ -83,7 +83,7 @@ namespace NativeLayouts
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct bdf { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct bdg { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct bic { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct bid { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct bid { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct cpx { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct hii { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct hiv { }

@@ -176,5 +176,13 @@ public unsafe class NativeTests
         var copy = (0L, 0L);
         Module1.AssignAqp((RawBlock16_28*)&copy, (RawBlock16_28*)&block);
         Assert.Equal((7L, 8L), copy);
+
+        // An api or bid assignment writes one 16-byte block and leaves the next one alone.
+        api* apis = stackalloc api[2];
+        Module1.AssignApi(apis, (api*)&block);
+        Assert.Equal((7L, 8L, 0L), (((long*)apis)[0], ((long*)apis)[1], *(long*)&apis[1]));
+        bid* bids = stackalloc bid[2];
+        Module1.AssignBid(bids, (bid*)&block);
+        Assert.Equal((7L, 8L, 0L), (((long*)bids)[0], ((long*)bids)[1], *(long*)&bids[1]));
     }
 }
