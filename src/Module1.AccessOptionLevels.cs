@@ -1,14 +1,16 @@
 internal partial class Module1
 {
 	/// <summary>
-	/// Writes one access-rights level into the map returned by eqdc for iAccess, chosen by iType.
-	/// Returns false and writes nothing when iType is not one of the listed cases. Each case here
-	/// must have a matching case in GetAccessOption, or a stored level cannot be read back.
+	/// Writes one access-rights level into the map returned by GetAccessOptionsMap for iAccess,
+	/// chosen by iType. Returns false and writes nothing when iType is not one of the listed cases.
+	/// Each case here must have a matching case in GetAccessOption, or a stored level cannot be
+	/// read back.
 	/// </summary>
 	internal static unsafe bool SetAccessOption(CBAccess* iAccess, int iType, int iIndex)
 	{
-		// The map is fetched before iType is checked, so eqdc runs even for an unknown type.
-		accessoptionsmap* map = eqdc((CDPersistentAccess*)iAccess);
+		// The map is fetched before iType is checked, so GetAccessOptionsMap runs even for an
+		// unknown type.
+		accessoptionsmap* map = GetAccessOptionsMap((CDPersistentAccess*)iAccess);
 		switch (iType)
 		{
 			case 83:
@@ -200,7 +202,7 @@ internal partial class Module1
 	internal static unsafe int GetAccessOption(CBAccess* iAccess, int iType)
 	{
 		int value = 0;
-		accessoptionsmap* map = eqdc((CDPersistentAccess*)iAccess);
+		accessoptionsmap* map = GetAccessOptionsMap((CDPersistentAccess*)iAccess);
 		switch (iType)
 		{
 			case 83:

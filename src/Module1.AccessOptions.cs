@@ -90,9 +90,9 @@ internal struct criteria
 
 internal partial class Module1
 {
-    internal static unsafe accessoptionsmap* eqdc(CDPersistentAccess* access) => &access->AccessOptions;
+    internal static unsafe accessoptionsmap* GetAccessOptionsMap(CDPersistentAccess* access) => &access->AccessOptions;
 
-    internal static unsafe criteria* epvh(accessoptionsmap* map) => &map->Criteria;
+    internal static unsafe criteria* GetCriteria(accessoptionsmap* map) => &map->Criteria;
 
     // The setters of TrySetAccessOption, then those of SetAccessOption.
     internal static unsafe void eqbq(accessoptionsmap* map, sbyte level) => map->Level83 = level;
@@ -245,10 +245,10 @@ internal partial class Module1
     /// Writes the criteria state of one ledger into the field that GetCriteriaState reads for it
     /// and returns true. A ledger that GetCriteriaState does not list is left alone: false.
     /// </summary>
-    internal static unsafe bool cvub(CBAccess* access, int iLedger, nseCriteriaState.eCriteriaState state)
+    internal static unsafe bool SetCriteriaState(CBAccess* access, int iLedger, nseCriteriaState.eCriteriaState state)
     {
-        accessoptionsmap* map = eqdc((CDPersistentAccess*)access);
-        criteria* criteria = epvh(map);
+        accessoptionsmap* map = GetAccessOptionsMap((CDPersistentAccess*)access);
+        criteria* criteria = GetCriteria(map);
         nseCriteriaState.eCriteriaState* field;
         switch (iLedger)
         {

@@ -7,7 +7,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe bool TrySetAccessOption(CBAccess* access, int iType, int iIndex)
     {
-        accessoptionsmap* accessOptions = eqdc((CDPersistentAccess*)access);
+        accessoptionsmap* accessOptions = GetAccessOptionsMap((CDPersistentAccess*)access);
         bool result = true;
         switch (iType)
         {
@@ -112,10 +112,10 @@ internal partial class Module1
     internal static unsafe nseCriteriaState.eCriteriaState GetCriteriaState(CBAccess* access, int iLedger)
     {
         nseCriteriaState.eCriteriaState result = nseCriteriaState.eCriteriaState.Off;
-        accessoptionsmap* accessOptions = eqdc((CDPersistentAccess*)access);
+        accessoptionsmap* accessOptions = GetAccessOptionsMap((CDPersistentAccess*)access);
         // The criteria block is fetched before the switch, even for ledgers whose reader takes the
         // options map instead.
-        criteria* criteria = epvh(accessOptions);
+        criteria* criteria = GetCriteria(accessOptions);
         switch (iLedger)
         {
             case 83:
@@ -231,7 +231,7 @@ internal partial class Module1
     /// <summary>
     /// Sets the "on" half of a ledger's criteria state and keeps its "pending" half as it was. Off
     /// and On go to On or Off, while Pending and OnPending go to OnPending or Pending. An unlisted
-    /// state is written as Off. Returns what cvub returns.
+    /// state is written as Off. Returns what SetCriteriaState returns.
     /// </summary>
     internal static unsafe bool SetCriteriaOn(CBAccess* access, int iLedger, bool bOn)
     {
@@ -249,7 +249,7 @@ internal partial class Module1
                 eType = bOn ? nseCriteriaState.eCriteriaState.OnPending : nseCriteriaState.eCriteriaState.Pending;
                 break;
         }
-        return cvub(access, iLedger, eType);
+        return SetCriteriaState(access, iLedger, eType);
     }
 
     /// <summary>
@@ -291,7 +291,7 @@ internal partial class Module1
                 result = bOn ? nseCriteriaState.eCriteriaState.OnPending : nseCriteriaState.eCriteriaState.On;
                 break;
         }
-        return cvub(access, iLedger, result);
+        return SetCriteriaState(access, iLedger, result);
     }
 
     /// <summary>
@@ -299,7 +299,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe bool ClearCriteria(CBAccess* access, int iLedger)
     {
-        return cvub(access, iLedger, nseCriteriaState.eCriteriaState.Off);
+        return SetCriteriaState(access, iLedger, nseCriteriaState.eCriteriaState.Off);
     }
 
     /// <summary>
@@ -323,12 +323,12 @@ internal partial class Module1
 
     internal static unsafe void AssignBytePointer(NativeLayouts.abb* _Cont, byte* _Val)
     {
-        cvxv(_Cont, _Val);
+        SetBufferPointer(_Cont, _Val);
     }
 
     internal static unsafe void ReleaseBuffer(NativeLayouts.abb* _Cont)
     {
-        cvwt(_Cont);
+        FreeBuffer(_Cont);
     }
 
     internal static unsafe NativeLayouts.abc* ReturnArgument(NativeLayouts.abc* _Al)
@@ -584,15 +584,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Reads the first 8 bytes at _Al as an address and calls cvwt only when it is non-zero, so a
-    /// null first word frees nothing.
+    /// Reads the first 8 bytes at _Al as an address and calls FreeBuffer only when it is non-zero,
+    /// so a null first word frees nothing.
     /// </summary>
     internal static unsafe void FreeIfAllocated(NativeLayouts.aca* _Al)
     {
         ulong num = (ulong)(*(long*)_Al);
         if (num != 0UL)
         {
-            cvwt(num);
+            FreeBuffer(num);
         }
     }
 

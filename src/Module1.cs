@@ -49,7 +49,7 @@ internal partial class Module1
 	internal static unsafe int MapTypeToValue(CBAccess* a, int iType)
 	{
 		// The options map is fetched once and shared by every case.
-		accessoptionsmap* ptr = eqdc((CDPersistentAccess*)a);
+		accessoptionsmap* ptr = GetAccessOptionsMap((CDPersistentAccess*)a);
 		return iType switch
 		{
 			83 => epwy(ptr), 

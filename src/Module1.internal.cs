@@ -173,12 +173,13 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool TryUpdateDataStamp(CBBusContext* context, CSGString* sProgramVersion, bool* UnableToUpdateDataStampAsNotExclusivelyLoggedin, [MarshalAs(UnmanagedType.U1)] bool bDisplayMessageIfAccessDenied)
     {
-        // efou is tried only after efos succeeds. When efos fails, the out flag is never written,
-        // so the caller must set it before the call.
-        bool flag = efos(context, sProgramVersion, true);
+        // StampDataVersion is tried only after IsCompatibleWithDataVersion succeeds. When
+        // IsCompatibleWithDataVersion fails, the out flag is never written, so the caller must set
+        // it before the call.
+        bool flag = IsCompatibleWithDataVersion(context, sProgramVersion, true);
         if (flag)
         {
-            *(byte*)UnableToUpdateDataStampAsNotExclusivelyLoggedin = (byte)((!efou(context, sProgramVersion, bDisplayMessageIfAccessDenied)) ? 1 : 0);
+            *(byte*)UnableToUpdateDataStampAsNotExclusivelyLoggedin = (byte)((!StampDataVersion(context, sProgramVersion, bDisplayMessageIfAccessDenied)) ? 1 : 0);
             bool flag2;
             if (*(byte*)UnableToUpdateDataStampAsNotExclusivelyLoggedin == 0)
             {
@@ -219,9 +220,9 @@ internal partial class Module1
     internal unsafe static bool IsUpdateRequired(CBBusContext* context)
     {
         int num;
-        // The result is true if either check is set. efpp is not called when efpl already returns
-        // true.
-        if (!efpl(context) && !efpp(context))
+        // The result is true if either check is set. IsDataUpdatePending is not called when
+        // IsProgramUpdatePending already returns true.
+        if (!IsProgramUpdatePending(context) && !IsDataUpdatePending(context))
         {
             num = 0;
         }
@@ -257,13 +258,13 @@ internal partial class Module1
 
     internal unsafe static void ReleaseDataset(NativeLayouts.hiv* self)
     {
-        // A zero slot means no dataset is held, and nothing is done. Otherwise effo runs before
-        // the storage is freed with the same 344-byte size that DeleteDataset uses.
+        // A zero slot means no dataset is held, and nothing is done. Otherwise DestroyDataset runs
+        // before the storage is freed with the same 344-byte size that DeleteDataset uses.
         ulong num = (ulong)(*(long*)self);
         if (num != 0)
         {
             DynamoClientLib.Dataset* ptr = (DynamoClientLib.Dataset*)num;
-            effo(ptr);
+            DestroyDataset(ptr);
             delete(ptr, 344uL);
         }
     }
@@ -314,7 +315,7 @@ internal partial class Module1
 
     internal unsafe static void FreeStringBuffer(msclr.interop.details.gja* self)
     {
-        eppz((void*)(*(long*)self));
+        DeleteArray((void*)(*(long*)self));
     }
 
     internal unsafe static msclr.interop.details.gja* AllocateStringBuffer(msclr.interop.details.gja* self, ulong _size)
@@ -331,7 +332,7 @@ internal partial class Module1
         {
             size = ulong.MaxValue;
         }
-        *(long*)self = (long)epqf(size);
+        *(long*)self = (long)NewArray(size);
         return self;
     }
 
@@ -483,7 +484,7 @@ internal partial class Module1
         // Null is skipped. Teardown order and size match ReleaseDataset.
         if (_Ptr != null)
         {
-            effo(_Ptr);
+            DestroyDataset(_Ptr);
             delete(_Ptr, 344uL);
         }
     }
@@ -525,8 +526,8 @@ internal partial class Module1
     internal unsafe static void DestroyList(NativeLayouts.hjo* self)
     {
         // The nodes are released through the head pointer stored in the first slot before that
-        // 24-byte head block is freed. In the other order efzz would read freed memory.
-        efzz((NativeLayouts.hkf*)self, (NativeLayouts.hkp*)(*(long*)self));
+        // 24-byte head block is freed. In the other order FreeListNodes would read freed memory.
+        FreeListNodes((NativeLayouts.hkf*)self, (NativeLayouts.hkp*)(*(long*)self));
         delete((void*)(*(long*)self), 24uL);
     }
 
@@ -624,9 +625,10 @@ internal partial class Module1
 
     internal unsafe static void* DeleteDataset(DynamoClientLib.Dataset* dataset, uint flags)
     {
-        effo(dataset);
-        // effo always runs. Bit 0 of flags decides whether the 344-byte storage is also freed. The
-        // pointer is returned either way, so after a freeing call it must not be dereferenced.
+        DestroyDataset(dataset);
+        // DestroyDataset always runs. Bit 0 of flags decides whether the 344-byte storage is also
+        // freed. The pointer is returned either way, so after a freeing call it must not be
+        // dereferenced.
         if ((flags & 1) != 0)
         {
             delete(dataset, 344uL);
@@ -938,7 +940,7 @@ internal partial class Module1
 
     internal unsafe static void AssignListRange(NativeLayouts.hjo* self, NativeLayouts.hii _First, NativeLayouts.hii _Last)
     {
-        egcr(self, _First, _Last);
+        AssignListNodes(self, _First, _Last);
     }
 
     internal unsafe static NativeLayouts.hii* ReturnIteratorValue(NativeLayouts.hii* _It)
@@ -1176,18 +1178,18 @@ internal partial class Module1
     {
         // The limit is the largest count whose size, at 96 bytes each, still fits in 64 bits.
         // 192153584101141162 × 96 = 18446744073709551552, and one more element would wrap to a
-        // small byte count. Larger counts go to cvjz before any multiplication.
+        // small byte count. Larger counts go to ThrowVectorTooLong before any multiplication.
         if (_Count > 192153584101141162uL)
         {
-            cvjz();
+            ThrowVectorTooLong();
         }
         ulong cb = _Count * 96;
         void* ptr;
-        // Requests of 4096 bytes or more go through cvka, and smaller non-empty ones through @new.
-        // A zero count returns null and allocates nothing.
+        // Requests of 4096 bytes or more go through AllocateLargeBlock, and smaller non-empty ones
+        // through @new. A zero count returns null and allocates nothing.
         if (cb >= 4096)
         {
-            ptr = cvka(cb);
+            ptr = AllocateLargeBlock(cb);
         }
         else if (cb != 0)
         {

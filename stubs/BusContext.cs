@@ -15,18 +15,18 @@ internal partial class Module1
     // The data service's capability mask, set by the caller.
     internal static uint DataServiceCapabilities;
 
-    internal static unsafe bool efpl(CBBusContext* context) => context->ProgramUpdatePending;
+    internal static unsafe bool IsProgramUpdatePending(CBBusContext* context) => context->ProgramUpdatePending;
 
-    internal static unsafe bool efpp(CBBusContext* context) => context->DataUpdatePending;
+    internal static unsafe bool IsDataUpdatePending(CBBusContext* context) => context->DataUpdatePending;
 
     // The program version against the context's data version.
-    internal static unsafe bool efos(CBBusContext* context, CSGString* sProgramVersion, bool allowHigherProgramVersion)
+    internal static unsafe bool IsCompatibleWithDataVersion(CBBusContext* context, CSGString* sProgramVersion, bool allowHigherProgramVersion)
     {
         return IsProgramVersionCompatible(sProgramVersion, &context->DataVersion, allowHigherProgramVersion);
     }
 
     // Stamps the data with the program version; only an exclusive login may.
-    internal static unsafe bool efou(CBBusContext* context, CSGString* sProgramVersion, bool bDisplayMessageIfAccessDenied)
+    internal static unsafe bool StampDataVersion(CBBusContext* context, CSGString* sProgramVersion, bool bDisplayMessageIfAccessDenied)
     {
         if (!context->LoggedInExclusively)
         {

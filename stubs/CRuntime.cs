@@ -14,22 +14,22 @@ internal partial class Module1
     internal static unsafe void delete(void* ptr, ulong size) => NativeMemory.Free(ptr);
 
     // The large-block allocator.
-    internal static unsafe void* cvka(ulong size) => NativeMemory.Alloc((nuint)size);
+    internal static unsafe void* AllocateLargeBlock(ulong size) => NativeMemory.Alloc((nuint)size);
 
     // Array new and array delete.
-    internal static unsafe void* epqf(ulong size) => NativeMemory.Alloc((nuint)size);
+    internal static unsafe void* NewArray(ulong size) => NativeMemory.Alloc((nuint)size);
 
-    internal static unsafe void eppz(void* ptr) => NativeMemory.Free(ptr);
+    internal static unsafe void DeleteArray(void* ptr) => NativeMemory.Free(ptr);
 
     // The "vector too long" error.
-    internal static void cvjz() => throw new InvalidOperationException("vector too long");
+    internal static void ThrowVectorTooLong() => throw new InvalidOperationException("vector too long");
 
-    internal static unsafe void cvwt(ulong address) => NativeMemory.Free((void*)address);
+    internal static unsafe void FreeBuffer(ulong address) => NativeMemory.Free((void*)address);
 
     // Frees the buffer whose address is the block's first word.
-    internal static unsafe void cvwt(NativeLayouts.abb* block) => NativeMemory.Free(*(void**)block);
+    internal static unsafe void FreeBuffer(NativeLayouts.abb* block) => NativeMemory.Free(*(void**)block);
 
-    internal static unsafe void cvxv(NativeLayouts.abb* block, byte* ptr) => *(byte**)block = ptr;
+    internal static unsafe void SetBufferPointer(NativeLayouts.abb* block, byte* ptr) => *(byte**)block = ptr;
 
     internal static unsafe int strcpy_s(sbyte* dest, ulong size, sbyte* src)
     {
@@ -98,7 +98,7 @@ internal partial class Module1
     }
 
     // Frees every node after the head until it comes back to the head.
-    internal static unsafe void efzz(NativeLayouts.hkf* allocator, NativeLayouts.hkp* head)
+    internal static unsafe void FreeListNodes(NativeLayouts.hkf* allocator, NativeLayouts.hkp* head)
     {
         NativeLayouts.hkp* node = head->Next;
         while (node != head)
@@ -110,10 +110,10 @@ internal partial class Module1
     }
 
     // Empties the list, then appends a copy of each node from first up to, not including, last.
-    internal static unsafe void egcr(NativeLayouts.hjo* list, NativeLayouts.hii first, NativeLayouts.hii last)
+    internal static unsafe void AssignListNodes(NativeLayouts.hjo* list, NativeLayouts.hii first, NativeLayouts.hii last)
     {
         NativeLayouts.hkp* head = *(NativeLayouts.hkp**)list;
-        efzz((NativeLayouts.hkf*)list, head);
+        FreeListNodes((NativeLayouts.hkf*)list, head);
         head->Next = head;
         head->Prev = head;
         for (NativeLayouts.hkp* node = *(NativeLayouts.hkp**)&first; node != *(NativeLayouts.hkp**)&last; node = node->Next)

@@ -20,5 +20,5 @@ namespace DynamoClientLib
 internal partial class Module1
 {
     // The dataset's teardown: clears the record.
-    internal static unsafe void effo(DynamoClientLib.Dataset* dataset) => *dataset = default;
+    internal static unsafe void DestroyDataset(DynamoClientLib.Dataset* dataset) => *dataset = default;
 }
