@@ -213,9 +213,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int IsCriteriaOn(CBAccess* access, int iLedger)
     {
-        nseCriteriaState.eCriteriaState lValue = GetCriteriaState(access, iLedger);
         int result;
-        switch (lValue)
+        switch (GetCriteriaState(access, iLedger))
         {
             case nseCriteriaState.eCriteriaState.On:
             case nseCriteriaState.eCriteriaState.OnPending:
@@ -235,21 +234,21 @@ internal partial class Module1
     /// </summary>
     internal static unsafe bool SetCriteriaOn(CBAccess* access, int iLedger, bool bOn)
     {
-        nseCriteriaState.eCriteriaState eType = nseCriteriaState.eCriteriaState.Off;
+        nseCriteriaState.eCriteriaState state = nseCriteriaState.eCriteriaState.Off;
         // The current state is read first, so the untouched half is kept. For example, Pending
         // with bOn true becomes OnPending, not On.
         switch (GetCriteriaState(access, iLedger))
         {
             case nseCriteriaState.eCriteriaState.Off:
             case nseCriteriaState.eCriteriaState.On:
-                eType = bOn ? nseCriteriaState.eCriteriaState.On : nseCriteriaState.eCriteriaState.Off;
+                state = bOn ? nseCriteriaState.eCriteriaState.On : nseCriteriaState.eCriteriaState.Off;
                 break;
             case nseCriteriaState.eCriteriaState.Pending:
             case nseCriteriaState.eCriteriaState.OnPending:
-                eType = bOn ? nseCriteriaState.eCriteriaState.OnPending : nseCriteriaState.eCriteriaState.Pending;
+                state = bOn ? nseCriteriaState.eCriteriaState.OnPending : nseCriteriaState.eCriteriaState.Pending;
                 break;
         }
-        return SetCriteriaState(access, iLedger, eType);
+        return SetCriteriaState(access, iLedger, state);
     }
 
     /// <summary>
@@ -257,9 +256,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int IsCriteriaPending(CBAccess* access, int iLedger)
     {
-        nseCriteriaState.eCriteriaState lValue = GetCriteriaState(access, iLedger);
         int result;
-        switch (lValue)
+        switch (GetCriteriaState(access, iLedger))
         {
             case nseCriteriaState.eCriteriaState.Pending:
             case nseCriteriaState.eCriteriaState.OnPending:
@@ -589,10 +587,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void FreeIfAllocated(NativeLayouts.aca* _Al)
     {
-        ulong num = (ulong)(*(long*)_Al);
-        if (num != 0UL)
+        ulong address = *(ulong*)_Al;
+        if (address != 0)
         {
-            FreeBuffer(num);
+            FreeBuffer(address);
         }
     }
 

@@ -36,8 +36,7 @@ internal partial class Module1
         // pointers even when the value falls outside it. Option 2 gives 0–30, option 3 gives 1–31,
         // and every other option gives 0–999. For example, 31 passes under option 3 but fails
         // under option 2.
-        int num = *(int*)option;
-        switch (num)
+        switch ((int)*option)
         {
         case 2:
             *minValueRequired = 0;
@@ -52,16 +51,7 @@ internal partial class Module1
             *maxValueRequired = 999;
             break;
         }
-        int num2;
-        if (paymentDueIn >= *minValueRequired && paymentDueIn <= *maxValueRequired)
-        {
-            num2 = 1;
-        }
-        else
-        {
-            num2 = 0;
-        }
-        return num2 != 0;
+        return paymentDueIn >= *minValueRequired && paymentDueIn <= *maxValueRequired;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -85,19 +75,10 @@ internal partial class Module1
             return (nseDirectDebitResourceOrigin.eDirectDebitResourceOrigin)1;
         case SagePIClientNativeWrapper.Models.Origin.Origin.BankLoader:
             return (nseDirectDebitResourceOrigin.eDirectDebitResourceOrigin)2;
+        case SagePIClientNativeWrapper.Models.Origin.Origin.IIL:
+            return (nseDirectDebitResourceOrigin.eDirectDebitResourceOrigin)3;
         default:
-        {
-            int result;
-            if (origin == SagePIClientNativeWrapper.Models.Origin.Origin.IIL)
-            {
-                result = 3;
-            }
-            else
-            {
-                result = 0;
-            }
-            return (nseDirectDebitResourceOrigin.eDirectDebitResourceOrigin)result;
-        }
+            return (nseDirectDebitResourceOrigin.eDirectDebitResourceOrigin)0;
         }
     }
 
@@ -152,22 +133,14 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsProgramVersionCompatible(CSGString* sProgramVersion, CSGString* sDataVersion, [MarshalAs(UnmanagedType.U1)] bool allowHigherProgramVersion)
     {
-        ulong num = ParseVersion(sProgramVersion, 2);
-        ulong num2 = ParseVersion(sDataVersion, 2);
-        int num3;
+        ulong programVersion = ParseVersion(sProgramVersion, 2);
+        ulong dataVersion = ParseVersion(sDataVersion, 2);
         // Versions clash only when both parse to a nonzero value, they differ, and a higher
         // program version is not accepted. A result of 0 on either side passes. Examples with
         // allowHigherProgramVersion true: program 5 against data 3 passes, program 3 against data
         // 5 fails. With it false, any difference fails.
-        if (num > 0 && num2 > 0 && num != num2 && (!allowHigherProgramVersion || num <= num2))
-        {
-            num3 = 0;
-        }
-        else
-        {
-            num3 = 1;
-        }
-        return num3 != 0;
+        return !(programVersion > 0 && dataVersion > 0 && programVersion != dataVersion
+            && (!allowHigherProgramVersion || programVersion <= dataVersion));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -179,17 +152,8 @@ internal partial class Module1
         bool flag = IsCompatibleWithDataVersion(context, sProgramVersion, true);
         if (flag)
         {
-            *(byte*)UnableToUpdateDataStampAsNotExclusivelyLoggedin = (byte)((!StampDataVersion(context, sProgramVersion, bDisplayMessageIfAccessDenied)) ? 1 : 0);
-            bool flag2;
-            if (*(byte*)UnableToUpdateDataStampAsNotExclusivelyLoggedin == 0)
-            {
-                flag2 = flag;
-            }
-            else
-            {
-                flag2 = false;
-            }
-            flag = flag2;
+            *UnableToUpdateDataStampAsNotExclusivelyLoggedin = !StampDataVersion(context, sProgramVersion, bDisplayMessageIfAccessDenied);
+            flag = !*UnableToUpdateDataStampAsNotExclusivelyLoggedin;
         }
         return flag;
     }
@@ -197,17 +161,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsIrishLocale(CBBusContext* context)
     {
-        byte b;
-        if (LocaleIsEire() == 0)
-        {
-            b = 0;
-        }
-        else
-        {
-            b = 1;
-        }
-        byte b2 = (byte)b;
-        return b2 != 0;
+        return LocaleIsEire() != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -219,25 +173,16 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsUpdateRequired(CBBusContext* context)
     {
-        int num;
         // The result is true if either check is set. IsDataUpdatePending is not called when
         // IsProgramUpdatePending already returns true.
-        if (!IsProgramUpdatePending(context) && !IsDataUpdatePending(context))
-        {
-            num = 0;
-        }
-        else
-        {
-            num = 1;
-        }
-        return num != 0;
+        return IsProgramUpdatePending(context) || IsDataUpdatePending(context);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsDifferentHandle(NativeLayouts.Record8Bytes57* self, NativeLayouts.Record8Bytes57* _Right)
     {
         // Only the stored addresses are compared, not the objects they point to.
-        return ((*(long*)self == *(long*)_Right) ? 1 : 0) == 0;
+        return *(long*)self != *(long*)_Right;
     }
 
     internal unsafe static NativeLayouts.Record8Bytes100* CopyIteratorValue(NativeLayouts.Block24Slot48* self, NativeLayouts.Record8Bytes100* result)
@@ -260,10 +205,9 @@ internal partial class Module1
     {
         // A zero slot means no dataset is held, and nothing is done. Otherwise DestroyDataset runs
         // before the storage is freed with the same 344-byte size that DeleteDataset uses.
-        ulong num = (ulong)(*(long*)self);
-        if (num != 0)
+        DynamoClientLib.Dataset* ptr = *(DynamoClientLib.Dataset**)self;
+        if (ptr != null)
         {
-            DynamoClientLib.Dataset* ptr = (DynamoClientLib.Dataset*)num;
             DestroyDataset(ptr);
             delete(ptr, 344uL);
         }
@@ -274,7 +218,7 @@ internal partial class Module1
     {
         // Compares entry addresses only. Two distinct entries with equal contents still count as
         // different.
-        return ((*(long*)self == *(long*)_Right) ? 1 : 0) == 0;
+        return *(long*)self != *(long*)_Right;
     }
 
     internal unsafe static NativeLayouts.Record8Bytes102* CopyFromEntry(NativeLayouts.Block24Slot58* self, NativeLayouts.Record8Bytes102* result)
@@ -315,7 +259,7 @@ internal partial class Module1
 
     internal unsafe static void FreeStringBuffer(msclr.interop.details.gja* self)
     {
-        DeleteArray((void*)(*(long*)self));
+        DeleteArray(*(void**)self);
     }
 
     internal unsafe static msclr.interop.details.gja* AllocateStringBuffer(msclr.interop.details.gja* self, ulong _size)
@@ -332,24 +276,15 @@ internal partial class Module1
         {
             size = ulong.MaxValue;
         }
-        *(long*)self = (long)NewArray(size);
+        *(void**)self = NewArray(size);
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool HasHandle(NativeLayouts.bdf* self)
     {
-        int num;
         // A zero slot means no handle is held.
-        if (*(long*)self == 0)
-        {
-            num = 0;
-        }
-        else
-        {
-            num = 1;
-        }
-        return num != 0;
+        return *(long*)self != 0;
     }
 
     internal unsafe static void DestroyHandleList(NativeLayouts.hjo* self)
@@ -465,7 +400,7 @@ internal partial class Module1
     internal unsafe static bool IsEqualHandle(NativeLayouts.Record8Bytes57* self, NativeLayouts.Record8Bytes57* _Right)
     {
         // Equality here means the same address, not equal contents.
-        return ((*(long*)self == *(long*)_Right) ? 1 : 0) != 0;
+        return *(long*)self == *(long*)_Right;
     }
 
     internal unsafe static NativeLayouts.Record8Bytes57* InitializeVersionHandle(NativeLayouts.Record8Bytes57* self, RequestLib.VersionInfo* _Parg, NativeLayouts._Container_base0* _Pvector)
@@ -493,7 +428,7 @@ internal partial class Module1
     internal unsafe static bool IsEqualEntry(NativeLayouts.Record8Bytes60* self, NativeLayouts.Record8Bytes60* _Right)
     {
         // Equality here means the same address, not equal contents.
-        return ((*(long*)self == *(long*)_Right) ? 1 : 0) != 0;
+        return *(long*)self == *(long*)_Right;
     }
 
     internal unsafe static NativeLayouts.Record8Bytes60* InitializeEntry(NativeLayouts.Record8Bytes60* self, UtilsLib.EventDontShow* _Parg, NativeLayouts._Container_base0* _Pvector)
@@ -527,8 +462,8 @@ internal partial class Module1
     {
         // The nodes are released through the head pointer stored in the first slot before that
         // 24-byte head block is freed. In the other order FreeListNodes would read freed memory.
-        FreeListNodes((NativeLayouts.hkf*)self, (NativeLayouts.hkp*)(*(long*)self));
-        delete((void*)(*(long*)self), 24uL);
+        FreeListNodes((NativeLayouts.hkf*)self, *(NativeLayouts.hkp**)self);
+        delete(*(void**)self, 24uL);
     }
 
     internal unsafe static NativeLayouts.hii* CopyListIterator(NativeLayouts.hjo* self, NativeLayouts.hii* result)
@@ -786,27 +721,18 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasAnyStatsFlag(__std_fs_stats_flags _Left, __std_fs_stats_flags _Elements)
     {
-        int num;
         // True if any requested bit is present. An empty _Elements always gives false here, but
         // true from HasAllStatsFlags.
-        if ((_Left & _Elements) == 0)
-        {
-            num = 0;
-        }
-        else
-        {
-            num = 1;
-        }
-        return num != 0;
+        return (_Left & _Elements) != 0;
     }
 
     internal unsafe static __std_fs_dir_handle ExchangeDirHandle(__std_fs_dir_handle* _Val, __std_fs_dir_handle* _New_val)
     {
         // The old value is returned and the new one stored. The read and write are separate steps,
         // not an atomic exchange.
-        long num = *(long*)_Val;
-        *(long*)_Val = *(long*)_New_val;
-        return (__std_fs_dir_handle)num;
+        __std_fs_dir_handle previous = *_Val;
+        *_Val = *_New_val;
+        return previous;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -824,17 +750,8 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasAnyDirectoryOption(NativeLayouts.filesystem.directory_options _Left, NativeLayouts.filesystem.directory_options _Elements)
     {
-        int num;
         // True if any requested option bit is set. An empty _Elements gives false.
-        if ((_Left & _Elements) == 0)
-        {
-            num = 0;
-        }
-        else
-        {
-            num = 1;
-        }
-        return num != 0;
+        return (_Left & _Elements) != 0;
     }
 
     internal unsafe static NativeLayouts.filesystem._Find_file_handle* GetFindFileHandle(NativeLayouts.filesystem._Find_file_handle* _Arg)
@@ -850,17 +767,8 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsDifferentDirEnum(NativeLayouts.bdf* _Left, NativeLayouts.bdf* _Right)
     {
-        int num;
         // Directory enumerators are compared by the stored implementation address alone.
-        if (*(long*)_Left == *(long*)_Right)
-        {
-            num = 0;
-        }
-        else
-        {
-            num = 1;
-        }
-        return num != 0;
+        return *(long*)_Left != *(long*)_Right;
     }
 
     internal unsafe static NativeLayouts.filesystem._Dir_enum_impl._Creator* GetDirEnumCreator(NativeLayouts.filesystem._Dir_enum_impl._Creator* _Arg)
@@ -957,9 +865,9 @@ internal partial class Module1
     {
         // Returns the previous pointer after storing the new one. Ownership of the returned
         // pointer passes to the caller.
-        long num = *(long*)_Val;
-        *(long*)_Val = *(long*)_New_val;
-        return (DatabaseLib.ServiceSyncSettings*)num;
+        DatabaseLib.ServiceSyncSettings* previous = *_Val;
+        *_Val = (DatabaseLib.ServiceSyncSettings*)*_New_val;
+        return previous;
     }
 
     internal unsafe static NativeLayouts.hki* ReturnHkiValue(NativeLayouts.hki* _Arg)
@@ -969,9 +877,9 @@ internal partial class Module1
 
     internal unsafe static ConversionLib.EventDontShowData* ExchangeEventDontShowData(ConversionLib.EventDontShowData** _Val, void** _New_val)
     {
-        long num = *(long*)_Val;
-        *(long*)_Val = *(long*)_New_val;
-        return (ConversionLib.EventDontShowData*)num;
+        ConversionLib.EventDontShowData* previous = *_Val;
+        *_Val = (ConversionLib.EventDontShowData*)*_New_val;
+        return previous;
     }
 
     internal unsafe static NativeLayouts.hkj* ReturnHkjValue(NativeLayouts.hkj* _Arg)
@@ -981,9 +889,9 @@ internal partial class Module1
 
     internal unsafe static ConversionLib.EventData* ExchangeEventData(ConversionLib.EventData** _Val, void** _New_val)
     {
-        long num = *(long*)_Val;
-        *(long*)_Val = *(long*)_New_val;
-        return (ConversionLib.EventData*)num;
+        ConversionLib.EventData* previous = *_Val;
+        *_Val = (ConversionLib.EventData*)*_New_val;
+        return previous;
     }
 
     internal unsafe static NativeLayouts.hkk* ReturnHkkValue(NativeLayouts.hkk* _Arg)
@@ -993,9 +901,9 @@ internal partial class Module1
 
     internal unsafe static DatabaseLib.FailureMessage* ExchangeFailureMessage(DatabaseLib.FailureMessage** _Val, void** _New_val)
     {
-        long num = *(long*)_Val;
-        *(long*)_Val = *(long*)_New_val;
-        return (DatabaseLib.FailureMessage*)num;
+        DatabaseLib.FailureMessage* previous = *_Val;
+        *_Val = (DatabaseLib.FailureMessage*)*_New_val;
+        return previous;
     }
 
     internal unsafe static NativeLayouts.hkl* ReturnHklValue(NativeLayouts.hkl* _Arg)
@@ -1005,9 +913,9 @@ internal partial class Module1
 
     internal unsafe static ConversionLib.EmailNotifications* ExchangeEmailNotifications(ConversionLib.EmailNotifications** _Val, void** _New_val)
     {
-        long num = *(long*)_Val;
-        *(long*)_Val = *(long*)_New_val;
-        return (ConversionLib.EmailNotifications*)num;
+        ConversionLib.EmailNotifications* previous = *_Val;
+        *_Val = (ConversionLib.EmailNotifications*)*_New_val;
+        return previous;
     }
 
     internal unsafe static NativeLayouts.hkm* ReturnHkmValue(NativeLayouts.hkm* _Arg)
@@ -1017,9 +925,9 @@ internal partial class Module1
 
     internal unsafe static ConversionLib.Bank* ExchangeBank(ConversionLib.Bank** _Val, void** _New_val)
     {
-        long num = *(long*)_Val;
-        *(long*)_Val = *(long*)_New_val;
-        return (ConversionLib.Bank*)num;
+        ConversionLib.Bank* previous = *_Val;
+        *_Val = (ConversionLib.Bank*)*_New_val;
+        return previous;
     }
 
     internal unsafe static SecurityLib.hli* ReturnHliValue(SecurityLib.hli* _Arg)
@@ -1077,9 +985,9 @@ internal partial class Module1
     internal unsafe static void SwapDirEnumImpl(NativeLayouts.filesystem._Dir_enum_impl** _Left, NativeLayouts.filesystem._Dir_enum_impl** _Right)
     {
         // The three-step swap keeps the left value in ptr so it survives the overwrite of *_Left.
-        NativeLayouts.filesystem._Dir_enum_impl* ptr = (NativeLayouts.filesystem._Dir_enum_impl*)(*(long*)_Left);
-        *(long*)_Left = *(long*)_Right;
-        *(long*)_Right = (long)ptr;
+        NativeLayouts.filesystem._Dir_enum_impl* ptr = *_Left;
+        *_Left = *_Right;
+        *_Right = ptr;
     }
 
     [SpecialName]
