@@ -1,4 +1,4 @@
-// Creates the module's records and prints what its jobs return for a few inputs.
+// Creates the module's records and prints what its functions return for a few inputs.
 using System;
 using SagePIClientNativeWrapper.Models.Origin;
 
